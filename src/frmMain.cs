@@ -311,9 +311,9 @@ namespace GLR
             }
             else //delete value
             {
-                // Opens the Run key writable. The false argument to DeleteValue means a value that
-                // is already absent is not an error.
-                RegistryKey HKEY_CURRENT_USER_Run = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+                // Opens the Run key writable, creating it if it does not exist yet. The false
+                // argument to DeleteValue means a value that is already absent is not an error.
+                RegistryKey HKEY_CURRENT_USER_Run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
                 HKEY_CURRENT_USER_Run.DeleteValue("Gnomish Log Rotator", false);
             }
 
