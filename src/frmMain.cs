@@ -421,6 +421,7 @@ namespace GLR
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.notifyIcon.Visible = false;
             this.Close();
         }
 
