@@ -209,9 +209,10 @@ namespace GLR
                     // EnableRaisingEvents must be true, or Exited is never raised and the log is
                     // never copied.
                     nwnClientProcess.EnableRaisingEvents = true;
-                    // Exited may fire on a thread-pool thread, because no SynchronizingObject is
-                    // set, so the handlers touch only fields and the notify icon. If the process
-                    // has already exited by this point, the event can fire right away.
+                    // SynchronizingObject is the form, so Exited is marshalled to the UI thread,
+                    // where the notify icon can show its balloon. If the process has already
+                    // exited by this point, the event can fire right away.
+                    nwnClientProcess.SynchronizingObject = this;
                     nwnClientProcess.Exited += new EventHandler(nwnClientProcess_Exited);
                 }
             }
@@ -224,6 +225,7 @@ namespace GLR
                 {
                     nwnServerProcess = process;
                     nwnServerProcess.EnableRaisingEvents = true;
+                    nwnServerProcess.SynchronizingObject = this;
                     nwnServerProcess.Exited += new EventHandler(nwnServerProcess_Exited);
                 }
             }
@@ -236,6 +238,7 @@ namespace GLR
                 {
                     nwn2ClientProcess = process;
                     nwn2ClientProcess.EnableRaisingEvents = true;
+                    nwn2ClientProcess.SynchronizingObject = this;
                     nwn2ClientProcess.Exited += new EventHandler(nwn2ClientProcess_Exited);
                 }
             }
@@ -248,6 +251,7 @@ namespace GLR
                 {
                     nwn2ServerProcess = process;
                     nwn2ServerProcess.EnableRaisingEvents = true;
+                    nwn2ServerProcess.SynchronizingObject = this;
                     nwn2ServerProcess.Exited += new EventHandler(nwn2ServerProcess_Exited);
                 }
             }
