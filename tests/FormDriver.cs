@@ -17,6 +17,8 @@ namespace GLR.Tests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
 
+        public static readonly string[] Groups = { "NWNClient", "NWNServer", "NWN2Client", "NWN2Server" };
+
         public readonly frmMain Form = new frmMain();
 
         public FormDriver()

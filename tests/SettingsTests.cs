@@ -6,8 +6,6 @@ namespace GLR.Tests
 {
     public class SettingsTests
     {
-        private static readonly string[] groups = { "NWNClient", "NWNServer", "NWN2Client", "NWN2Server" };
-
         [Fact]
         public void OkSavesEveryGroupOnAStoreWithoutRunKeyAndANewFormLoadsThemBack()
         {
@@ -15,16 +13,19 @@ namespace GLR.Tests
             using (FormDriver form = new FormDriver())
             {
                 form.Get<CheckBox>("cbLaunchGLROnStartup").Checked = false;
-                for (int i = 0; i < groups.Length; i++)
-                    form.Configure(groups[i], i % 2 == 0, "/logs/" + groups[i] + ".txt", "/save/" + groups[i], "'" + groups[i] + "'yyyy", i % 2 == 1);
+                for (int i = 0; i < FormDriver.Groups.Length; i++)
+                {
+                    string g = FormDriver.Groups[i];
+                    form.Configure(g, i % 2 == 0, "/logs/" + g + ".txt", "/save/" + g, "'" + g + "'yyyy", i % 2 == 1);
+                }
                 form.Click("btnSave");
                 Assert.False(form.Form.Visible);
             }
             using (FormDriver form = new FormDriver())
             {
-                for (int i = 0; i < groups.Length; i++)
+                for (int i = 0; i < FormDriver.Groups.Length; i++)
                 {
-                    string g = groups[i];
+                    string g = FormDriver.Groups[i];
                     Assert.Equal(i % 2 == 0, form.Get<CheckBox>("cbRotate" + g + "Log").Checked);
                     Assert.Equal("/logs/" + g + ".txt", form.Get<TextBox>("txtPathTo" + g + "Log").Text);
                     Assert.Equal("/save/" + g, form.Get<TextBox>("txt" + g + "LogSaveFolder").Text);

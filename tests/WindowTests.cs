@@ -7,11 +7,9 @@ namespace GLR.Tests
 {
     public class WindowTests
     {
-        private static readonly string[] groups = { "NWNClient", "NWNServer", "NWN2Client", "NWN2Server" };
-
         private static void assertShown(FormDriver form, string group)
         {
-            foreach (string g in groups)
+            foreach (string g in FormDriver.Groups)
                 Assert.Equal(g == group, form.Get<Panel>("pnl" + g).Visible);
         }
 
@@ -82,17 +80,17 @@ namespace GLR.Tests
         {
             using (FormDriver form = new FormDriver())
             {
-                foreach (string g in groups)
+                foreach (string g in FormDriver.Groups)
                     form.Configure(g, false, "", "", "", false);
                 form.Click("btnSave");
             }
             using (FormDriver form = new FormDriver())
             {
-                foreach (string g in groups)
+                foreach (string g in FormDriver.Groups)
                 {
                     assertInputsEnabled(form, g, false);
                     form.Get<CheckBox>("cbRotate" + g + "Log").Checked = true;
-                    foreach (string other in groups)
+                    foreach (string other in FormDriver.Groups)
                         assertInputsEnabled(form, other, other == g);
                     form.Get<CheckBox>("cbRotate" + g + "Log").Checked = false;
                     assertInputsEnabled(form, g, false);
@@ -139,7 +137,7 @@ namespace GLR.Tests
             {
                 form.Get<OpenFileDialog>("openFileDialog1").FileName = log;
                 form.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = folder;
-                foreach (string g in groups)
+                foreach (string g in FormDriver.Groups)
                 {
                     select(form, g + "Node");
                     form.Get<CheckBox>("cbRotate" + g + "Log").Checked = true;
