@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -25,6 +26,14 @@ namespace GLR.Tests
         {
             this.Form.Show();
             Application.DoEvents();
+        }
+
+        /// <summary>A new empty folder under the temporary folder.</summary>
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            return folder;
         }
 
         public T Get<T>(string name)

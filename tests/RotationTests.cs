@@ -12,13 +12,6 @@ namespace GLR.Tests
     {
         private static readonly string game = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/game"));
 
-        private static string newFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         /// <summary>Runs the game stand-in, which writes two lines to the log and runs for two seconds.</summary>
         private static Process startGame(string processName, string log)
         {
@@ -49,8 +42,8 @@ namespace GLR.Tests
         /// </summary>
         private static void assertRotated(string group, string processName, string convention, string pattern)
         {
-            string save = newFolder();
-            string log = Path.Combine(newFolder(), "log.txt");
+            string save = FormDriver.NewFolder();
+            string log = Path.Combine(FormDriver.NewFolder(), "log.txt");
             string processField = group.Replace("NWN", "nwn") + "Process";
             using (FormDriver form = new FormDriver())
             {
@@ -90,8 +83,8 @@ namespace GLR.Tests
         [Fact]
         public void GroupWithRotationOffLeavesItsExitingGameAlone()
         {
-            string save = newFolder();
-            string log = Path.Combine(newFolder(), "log.txt");
+            string save = FormDriver.NewFolder();
+            string log = Path.Combine(FormDriver.NewFolder(), "log.txt");
             using (FormDriver form = new FormDriver())
             {
                 form.Configure("NWN2Client", false, log, save, "", true);
@@ -109,8 +102,8 @@ namespace GLR.Tests
         [Fact]
         public void NotificationFollowsASuccessfulCopyOnlyWhenItIsOn()
         {
-            string save = newFolder();
-            string log = Path.Combine(newFolder(), "log.txt");
+            string save = FormDriver.NewFolder();
+            string log = Path.Combine(FormDriver.NewFolder(), "log.txt");
             File.WriteAllText(log, "hello\n");
             using (FormDriver form = new FormDriver())
             {

@@ -129,9 +129,8 @@ namespace GLR.Tests
         {
             // A folder of its own: the file dialog makes thumbnails of images beside the file, and
             // under Mono that can deadlock with a click made at once.
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string folder = FormDriver.NewFolder();
             string log = Path.Combine(folder, "log.txt");
-            Directory.CreateDirectory(folder);
             File.WriteAllText(log, "");
             using (FormDriver form = new FormDriver())
             {
