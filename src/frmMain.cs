@@ -124,12 +124,13 @@ namespace GLR
         }
 
         /// <summary>
-        /// Clears the tracked process first, so the next tick can attach to a new instance. The
-        /// copy then reads the settings as they are at exit time, not as they were when the process
-        /// was found. The same pattern is used for the other three targets.
+        /// Releases and clears the tracked process first, so the next tick can attach to a new
+        /// instance. The copy then reads the settings as they are at exit time, not as they were
+        /// when the process was found. The same pattern is used for the other three targets.
         /// </summary>
         private void nwnClientProcess_Exited(object sender, EventArgs e)
         {
+            nwnClientProcess.Dispose();
             nwnClientProcess = null;
 
             copyLogFile(pathToNWNClientLog, 
@@ -147,6 +148,7 @@ namespace GLR
 
         private void nwnServerProcess_Exited(object sender, EventArgs e)
         {
+            nwnServerProcess.Dispose();
             nwnServerProcess = null;
 
             copyLogFile(pathToNWNServerLog,
@@ -162,6 +164,7 @@ namespace GLR
 
         private void nwn2ClientProcess_Exited(object sender, EventArgs e)
         {
+            nwn2ClientProcess.Dispose();
             nwn2ClientProcess = null;
 
             copyLogFile(pathToNWN2ClientLog,
@@ -177,6 +180,7 @@ namespace GLR
 
         private void nwn2ServerProcess_Exited(object sender, EventArgs e)
         {
+            nwn2ServerProcess.Dispose();
             nwn2ServerProcess = null;
 
             copyLogFile(pathToNWN2ServerLog,
@@ -319,6 +323,7 @@ namespace GLR
                 // argument to DeleteValue means a value that is already absent is not an error.
                 RegistryKey HKEY_CURRENT_USER_Run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
                 HKEY_CURRENT_USER_Run.DeleteValue("Gnomish Log Rotator", false);
+                HKEY_CURRENT_USER_Run.Close();
             }
 
             //NWN client settings

@@ -41,6 +41,11 @@ namespace GLR.Tests
             return (T)typeof(frmMain).GetField(name, Private).GetValue(this.Form);
         }
 
+        public void Set(string name, object value)
+        {
+            typeof(frmMain).GetField(name, Private).SetValue(this.Form, value);
+        }
+
         /// <summary>Calls a private event handler of the form as its event would.</summary>
         public void Call(string handler, EventArgs args = null)
         {

@@ -107,10 +107,16 @@ namespace GLR.Tests
             File.WriteAllText(log, "hello\n");
             using (FormDriver form = new FormDriver())
             {
+                // As the timer would, the form tracks a process before its Exited is raised.
+                Action exited = () =>
+                {
+                    form.Set("nwn2ServerProcess", Process.GetCurrentProcess());
+                    form.Call("nwn2ServerProcess_Exited");
+                };
                 form.Configure("NWN2Server", true, log, save, "'first.txt'", true);
                 form.Click("btnSave");
                 Form[] shown = balloonsSince(new Form[0]);
-                form.Call("nwn2ServerProcess_Exited");
+                exited();
                 Assert.True(File.Exists(Path.Combine(save, "first.txt")));
                 Assert.Single(balloonsSince(shown));
                 shown = balloonsSince(new Form[0]);
@@ -118,7 +124,7 @@ namespace GLR.Tests
                 form.Reopen();
                 form.Configure("NWN2Server", true, log, save, "'second.txt'", false);
                 form.Click("btnSave");
-                form.Call("nwn2ServerProcess_Exited");
+                exited();
                 Assert.True(File.Exists(Path.Combine(save, "second.txt")));
                 Assert.Empty(balloonsSince(shown));
 
@@ -126,7 +132,7 @@ namespace GLR.Tests
                 form.Reopen();
                 form.Configure("NWN2Server", true, log, save, "'third.txt'", true);
                 form.Click("btnSave");
-                Assert.Throws<FileNotFoundException>(() => form.Call("nwn2ServerProcess_Exited"));
+                Assert.Throws<FileNotFoundException>(() => exited());
                 Assert.Empty(balloonsSince(shown));
             }
         }
