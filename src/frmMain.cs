@@ -133,9 +133,18 @@ namespace GLR
             nwnClientProcess.Dispose();
             nwnClientProcess = null;
 
-            copyLogFile(pathToNWNClientLog, 
-                        pathToNWNClientLogSaveFolder, 
-                        nwnClientLogNamingConvention);
+            // A log that cannot be copied, for an empty path, a missing save folder or an
+            // invalid naming convention, is left where it is, and no balloon is shown.
+            try
+            {
+                copyLogFile(pathToNWNClientLog, 
+                            pathToNWNClientLogSaveFolder, 
+                            nwnClientLogNamingConvention);
+            }
+            catch (Exception)
+            {
+                return;
+            }
 
             // The balloon is shown only after copyLogFile returns, so it appears only when the
             // copy did not throw.
@@ -151,9 +160,16 @@ namespace GLR
             nwnServerProcess.Dispose();
             nwnServerProcess = null;
 
-            copyLogFile(pathToNWNServerLog,
-                        pathToNWNServerLogSaveFolder,
-                        nwnServerLogNamingConvention);
+            try
+            {
+                copyLogFile(pathToNWNServerLog,
+                            pathToNWNServerLogSaveFolder,
+                            nwnServerLogNamingConvention);
+            }
+            catch (Exception)
+            {
+                return;
+            }
 
             if (nwnShowServerConf)
                 notifyIcon.ShowBalloonTip(1000, 
@@ -167,9 +183,16 @@ namespace GLR
             nwn2ClientProcess.Dispose();
             nwn2ClientProcess = null;
 
-            copyLogFile(pathToNWN2ClientLog,
-                        pathToNWN2ClientLogSaveFolder,
-                        nwn2ClientLogNamingConvention);
+            try
+            {
+                copyLogFile(pathToNWN2ClientLog,
+                            pathToNWN2ClientLogSaveFolder,
+                            nwn2ClientLogNamingConvention);
+            }
+            catch (Exception)
+            {
+                return;
+            }
 
             if (nwn2ShowClientConf)
                 notifyIcon.ShowBalloonTip(1000, 
@@ -183,9 +206,16 @@ namespace GLR
             nwn2ServerProcess.Dispose();
             nwn2ServerProcess = null;
 
-            copyLogFile(pathToNWN2ServerLog,
-                        pathToNWN2ServerLogSaveFolder,
-                        nwn2ServerLogNamingConvention);
+            try
+            {
+                copyLogFile(pathToNWN2ServerLog,
+                            pathToNWN2ServerLogSaveFolder,
+                            nwn2ServerLogNamingConvention);
+            }
+            catch (Exception)
+            {
+                return;
+            }
 
             if (nwn2ShowServerConf)
                 notifyIcon.ShowBalloonTip(1000, 

@@ -132,7 +132,8 @@ namespace GLR.Tests
                 form.Reopen();
                 form.Configure("NWN2Server", true, log, save, "'third.txt'", true);
                 form.Click("btnSave");
-                Assert.Throws<FileNotFoundException>(() => exited());
+                // A copy that fails is skipped without a balloon, and the handler does not throw.
+                exited();
                 Assert.Empty(balloonsSince(shown));
             }
         }
