@@ -300,9 +300,8 @@ namespace GLR
             loadSettingsFromRegistry();
 
             // Find with searchAllChildren true is needed because the client node is nested under
-            // the "NWN" node. GetValue(0) throws if the node name in the designer changes.
-            TreeNode node = (TreeNode)treeView1.Nodes.Find("NWNClientNode", true).GetValue(0);
-            this.treeView1.SelectedNode = node;
+            // the "NWN" node. Indexing the result throws if the node name in the designer changes.
+            this.treeView1.SelectedNode = treeView1.Nodes.Find("NWNClientNode", true)[0];
 
             // Called directly because AfterSelect may not run for a selection made before the form
             // is shown. This keeps only the matching panel visible.
@@ -759,7 +758,7 @@ namespace GLR
             if (processes.Length == 0)
                 return null;
             else
-                return (Process)processes.GetValue(0);
+                return processes[0];
         }
 
         /// <summary>
