@@ -507,9 +507,9 @@ namespace GLR
         private void loadSettingsFromRegistry()
         {
             //Determine if GLR is set to launch on system startup
-            string HKCU = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Run", "Gnomish Log Rotator", string.Empty);
+            string runValue = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Run", "Gnomish Log Rotator", string.Empty);
 
-            if (HKCU == string.Empty)
+            if (runValue == string.Empty)
                 this.cbLaunchGLROnStartup.Checked = false;
             else
                 this.cbLaunchGLROnStartup.Checked = true;
