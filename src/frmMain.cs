@@ -103,8 +103,7 @@ namespace GLR
         }
 
         /// <summary>
-        /// This delegate has no uses in the code shown, and StartTimer is called directly from Load
-        /// on the UI thread.
+        /// This delegate has no uses: StartTimer is called directly from Load on the UI thread.
         /// </summary>
         delegate void StartTimerCallback();
 
